@@ -105,17 +105,15 @@ internal sealed class _SmallBasicProgram
         // so adding a student also means changing this bound.
         i = 1;
         while (true) {
-            Microsoft.SmallBasic.Library.Primitive primitive1 = i;
-            Microsoft.SmallBasic.Library.Primitive primitive2 = 7;
             // The step is +1, so this test is always false and only the else branch applies. The
             // loop ends once the counter passes the upper bound.
             if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(1 < 0)) {
-                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive1 >= primitive2)) {
+                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(i >= 7)) {
                     break;
                 }
             }
             else {
-                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive1 <= primitive2)) {
+                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(i <= 7)) {
                     break;
                 }
             }
@@ -157,30 +155,26 @@ internal sealed class _SmallBasicProgram
         total = 0;
         x = 1;
         while (true) {
-            Microsoft.SmallBasic.Library.Primitive primitive3 = x;
-            Microsoft.SmallBasic.Library.Primitive primitive4 = 1;
             if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(1 < 0)) {
-                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive3 >= primitive4)) {
+                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x >= 1)) {
                     break;
                 }
             }
             else {
-                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive3 <= primitive4)) {
+                if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x <= 1)) {
                     break;
                 }
             }
             // The mark slots run from 3 to 6 inclusive, which is four values.
             y = 3;
             while (true) {
-                Microsoft.SmallBasic.Library.Primitive primitive5 = y;
-                Microsoft.SmallBasic.Library.Primitive primitive6 = 6;
                 if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(1 < 0)) {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive5 >= primitive6)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y >= 6)) {
                         break;
                     }
                 }
                 else {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive5 <= primitive6)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= 6)) {
                         break;
                     }
                 }
@@ -201,15 +195,13 @@ internal sealed class _SmallBasicProgram
         while (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x <= 2)) {
             y = 3;
             while (true) {
-                Microsoft.SmallBasic.Library.Primitive primitive7 = y;
-                Microsoft.SmallBasic.Library.Primitive primitive8 = 6;
                 if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(1 < 0)) {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive7 >= primitive8)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y >= 6)) {
                         break;
                     }
                 }
                 else {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive7 <= primitive8)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= 6)) {
                         break;
                     }
                 }
@@ -224,15 +216,13 @@ internal sealed class _SmallBasicProgram
         while (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x <= 3)) {
             y = 3;
             while (true) {
-                Microsoft.SmallBasic.Library.Primitive primitive9 = y;
-                Microsoft.SmallBasic.Library.Primitive primitive10 = 6;
                 if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(1 < 0)) {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive9 >= primitive10)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y >= 6)) {
                         break;
                     }
                 }
                 else {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive9 <= primitive10)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= 6)) {
                         break;
                     }
                 }
@@ -246,15 +236,13 @@ internal sealed class _SmallBasicProgram
         while (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x <= 4)) {
             y = 3;
             while (true) {
-                Microsoft.SmallBasic.Library.Primitive primitive11 = y;
-                Microsoft.SmallBasic.Library.Primitive primitive12 = 6;
                 if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(1 < 0)) {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive11 >= primitive12)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y >= 6)) {
                         break;
                     }
                 }
                 else {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive11 <= primitive12)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= 6)) {
                         break;
                     }
                 }
@@ -269,15 +257,13 @@ internal sealed class _SmallBasicProgram
         while (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x <= 5)) {
             y = 3;
             while (true) {
-                Microsoft.SmallBasic.Library.Primitive primitive13 = y;
-                Microsoft.SmallBasic.Library.Primitive primitive14 = 6;
                 if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(1 < 0)) {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive13 >= primitive14)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y >= 6)) {
                         break;
                     }
                 }
                 else {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive13 <= primitive14)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= 6)) {
                         break;
                     }
                 }
@@ -291,15 +277,13 @@ internal sealed class _SmallBasicProgram
         while (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x <= 6)) {
             y = 3;
             while (true) {
-                Microsoft.SmallBasic.Library.Primitive primitive15 = y;
-                Microsoft.SmallBasic.Library.Primitive primitive16 = 6;
                 if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(1 < 0)) {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive15 >= primitive16)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y >= 6)) {
                         break;
                     }
                 }
                 else {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive15 <= primitive16)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= 6)) {
                         break;
                     }
                 }
@@ -313,15 +297,13 @@ internal sealed class _SmallBasicProgram
         while (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(x <= 7)) {
             y = 3;
             while (true) {
-                Microsoft.SmallBasic.Library.Primitive primitive17 = y;
-                Microsoft.SmallBasic.Library.Primitive primitive18 = 6;
                 if (Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(1 < 0)) {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive17 >= primitive18)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y >= 6)) {
                         break;
                     }
                 }
                 else {
-                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(primitive17 <= primitive18)) {
+                    if (!Microsoft.SmallBasic.Library.Primitive.ConvertToBoolean(y <= 6)) {
                         break;
                     }
                 }
